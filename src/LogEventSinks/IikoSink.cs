@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using Resto.Front.Api;
 using Serilog.Core;
 using Serilog.Events;
@@ -16,7 +17,7 @@ namespace Plugin.Extension.LogEventSinks
 
         public void Emit(LogEvent logEvent)
         {
-            var message = logEvent.RenderMessage(_formatProvider);
+            var message = logEvent.RenderMessage(_formatProvider ?? CultureInfo.CurrentCulture);
 
             // Checked before the plain Error branch so the exception is passed along; swapping the
             // order would drop it.
