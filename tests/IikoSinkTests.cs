@@ -10,6 +10,7 @@ public class IikoSinkTests
     private static string[] HostLog(IFormatProvider formatProvider, Action<ILogger> write)
     {
         var output = Console.Out;
+        var culture = CultureInfo.CurrentCulture;
         var lines = new StringWriter();
         Console.SetOut(lines);
         CultureInfo.CurrentCulture = new CultureInfo("fr-FR");
@@ -22,8 +23,9 @@ public class IikoSinkTests
         finally
         {
             Console.SetOut(output);
+            CultureInfo.CurrentCulture = culture;
         }
-        return lines.ToString().Split('\n', StringSplitOptions.RemoveEmptyEntries);
+        return lines.ToString().Split(Environment.NewLine, StringSplitOptions.RemoveEmptyEntries);
     }
 
     [Fact]
