@@ -37,6 +37,7 @@ public class IikoSinkTests
             log.Error(new InvalidOperationException("offline"), "receipt {Number}", 7);
             log.Error("sync failed");
             log.Debug("tick");
+            log.Fatal(new InvalidOperationException("disk full"), "shift {Shift} lost", 3);
         });
 
         Assert.Equal(new[]
@@ -45,6 +46,7 @@ public class IikoSinkTests
             "ERROR receipt 7 System.InvalidOperationException: offline",
             "ERROR sync failed",
             "WARN tick",
+            "ERROR shift 3 lost System.InvalidOperationException: disk full",
         }, lines);
     }
 

@@ -21,13 +21,13 @@ namespace Plugin.Extension.LogEventSinks
 
             // Checked before the plain Error branch so the exception is passed along; swapping the
             // order would drop it.
-            if (logEvent.Level == LogEventLevel.Error && logEvent.Exception != null)
+            if (logEvent.Level >= LogEventLevel.Error && logEvent.Exception != null)
             {
                 PluginContext.Log.Error(message, logEvent.Exception);
                 return;
             }
 
-            if (logEvent.Level == LogEventLevel.Error)
+            if (logEvent.Level >= LogEventLevel.Error)
             {
                 PluginContext.Log.Error(message);
                 return;
@@ -39,8 +39,8 @@ namespace Plugin.Extension.LogEventSinks
                 return;
             }
 
-            // Every other level, including Debug, Verbose, Warning and Fatal, ends up as a host
-            // warning.
+            // Every other level, including Debug, Verbose and Warning, ends up as a host warning;
+            // Fatal is logged as an error above.
             PluginContext.Log.Warn(message);
         }
     }
